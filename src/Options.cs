@@ -308,7 +308,7 @@ namespace Earthquakes
     private static void SetStartupKeys()
     {
       Microsoft.Win32.RegistryKey software = Microsoft.Win32.Registry.CurrentUser;
-      software = software.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+      software = software.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
       bool keyexists = false;
       // The value name must equal the product name exactly.
       foreach (string item in software.GetValueNames()) keyexists = keyexists || (item == Globals._ProgramName.Product);

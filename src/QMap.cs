@@ -1,0 +1,111 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Earthquakes
+{
+  /// <summary>
+  /// The main window: the world map with the quakes of the feed, refreshed on a timer.
+  /// </summary>
+  public partial class QMap : Form
+  {
+    public QMap()
+    {
+      InitializeComponent();
+      // The start-up checks below reach this form through Globals.
+      Globals.MainForm = this;
+      Text = Globals.WindowTitle;
+      try { Globals.EarthImage = new Bitmap(Globals.Settings.EarthImageFile); }
+      catch { Globals.EarthImage = pictureBox.InitialImage; }
+      try { Globals.EarthImageZoom = new Bitmap(Globals.Settings.EarthImageZoomFile); }
+      catch { Globals.EarthImageZoom = pictureBox.InitialImage; }
+      SetPensAndMap();
+      RefreshFeeds();
+      timer_feed.Interval = Globals.Settings.QFeedCheckInterval;
+      timer_feed.Enabled = true;
+      Globals.Startup = false;
+    }
+
+    /// <summary>
+    /// Makes the pens and brushes from the settings' colours and shows the current map.
+    /// </summary>
+    private void SetPensAndMap()
+    {
+      Globals.pen0 = new Pen(Globals.Settings.PenColor0);
+      Globals.pen1 = new Pen(Globals.Settings.PenColor1);
+      Globals.pen2 = new Pen(Globals.Settings.PenColor2);
+      Globals.pen3 = new Pen(Globals.Settings.PenColor3);
+      Globals.brush0 = new SolidBrush(Globals.Settings.BrushColor0);
+      Globals.brush1 = new SolidBrush(Globals.Settings.BrushColor1);
+      Globals.brush2 = new SolidBrush(Globals.Settings.BrushColor2);
+      Globals.brush3 = new SolidBrush(Globals.Settings.BrushColor3);
+      pictureBox.Image = Globals.EarthImage;
+      pictureBox.Size = Globals.EarthImage.Size;
+      pictureBox.Invalidate();
+    }
+
+    /// <summary>
+    /// Reads the quake feed, or its second address when the first fails. A failing feed keeps
+    /// the quakes read before.
+    /// </summary>
+    internal void RefreshFeeds()
+    {
+      ArrayList list = new ArrayList();
+      new QFeed(Globals.Settings.QFeedUrl).GetFeed(ref list);
+      if (Globals.FeedException != null)
+      {
+        list = new ArrayList();
+        new QFeed(Globals.Settings.QFeedUrl2).GetFeed(ref list);
+      }
+      if (Globals.FeedException == null)
+        Globals.quakes = list;
+      ShowStatus();
+    }
+
+    /// <summary>
+    /// Shows the number of quakes of the period set in Options, and the feed's error while it
+    /// fails.
+    /// </summary>
+    private void ShowStatus()
+    {
+      toolStripStatusLabel_quakes.Text = string.Format("{0} earthquakes, feed of {1}",
+        Quake.CountQuakeIcons(Globals.Settings.PeriodToShow), Globals.pubDate);
+      if (Globals.FeedException != null)
+        toolStripStatusLabel_quakes.Text += " - feed error: " + Globals.FeedException.Message;
+      pictureBox.Invalidate();
+    }
+
+    private void timer_feed_Tick(object sender, EventArgs e)
+    {
+      RefreshFeeds();
+    }
+
+    private void pictureBox_Paint(object sender, PaintEventArgs e)
+    {
+      Quake.DrawQuakeIcons(e.Graphics, pictureBox);
+    }
+
+    private void toolStripMenuItem_options_Click(object sender, EventArgs e)
+    {
+      new Options().ShowDialog();
+      SetPensAndMap();
+      ShowStatus();
+    }
+
+    private void toolStripMenuItem_about_Click(object sender, EventArgs e)
+    {
+      new AboutBox(false).ShowDialog();
+    }
+
+    private void toolStripMenuItem_exit_Click(object sender, EventArgs e)
+    {
+      Close();
+    }
+
+    private void QMap_FormClosed(object sender, FormClosedEventArgs e)
+    {
+      Options.SaveSettings();
+    }
+  }
+}

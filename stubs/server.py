@@ -1,0 +1,86 @@
+#!/usr/bin/env python3
+"""Stand-in for the USGS earthquake feed, which can't be reached here.
+
+An HTTP server on 127.0.0.1 that the program reaches as its proxy
+(http_proxy=http://127.0.0.1:PORT), so that its settings keep their URLs.
+The quake feeds are rendered from a catalogue file, read at each request,
+with the times counted back from the moment of the request.
+"""
+import argparse
+import hashlib
+import os
+import time
+from email.utils import formatdate
+from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+from urllib.parse import urlsplit
+from xml.sax.saxutils import escape
+
+HERE = os.path.dirname(os.path.abspath(__file__))
+QUAKE_FEEDS = ('/recenteqsww/catalogs/eqs7day-M2.5.xml', '/earthquakes/catalogs/eqs7day-M2.5.xml')
+
+
+def catalogue(path, fields):
+    """Yields the lines of a catalogue, split into `fields` columns; the last takes the rest."""
+    with open(path, encoding='utf-8') as f:
+        for line in f:
+            line = line.strip()
+            if line and not line.startswith('#'):
+                yield line.split(None, fields - 1)
+
+
+def rss(items, now):
+    return ('<?xml version="1.0" encoding="utf-8"?>\n'
+            '<rss version="2.0" xmlns:geo="http://www.w3.org/2003/01/geo/wgs84_pos#"'
+            ' xmlns:dc="http://purl.org/dc/elements/1.1/">\n<channel>\n'
+            '<title>Stand-in feed</title>\n<pubDate>%s</pubDate>\n%s</channel>\n</rss>\n'
+            % (formatdate(now, usegmt=True), ''.join(items)))
+
+
+def quake_feed(path):
+    now = time.time()
+    items = []
+    rows = sorted(catalogue(path, 5), key=lambda r: float(r[0]))
+    for minutes, mag, lat, lon, area in rows:
+        subject = 'pasthour' if float(minutes) <= 60 else 'pastday' if float(minutes) <= 1440 else 'pastweek'
+        ident = hashlib.md5(' '.join((mag, lat, lon, area)).encode()).hexdigest()[:8]
+        items.append('<item>\n<title>M %.1f, %s</title>\n'
+                     '<link>http://earthquake.usgs.gov/eqcenter/recenteqsww/Quakes/us%s.php</link>\n'
+                     '<description>%s</description>\n<geo:lat>%s</geo:lat>\n<geo:long>%s</geo:long>\n'
+                     '<dc:subject>%s</dc:subject>\n</item>\n'
+                     % (float(mag), escape(area), ident, formatdate(now - float(minutes) * 60, usegmt=True),
+                        lat, lon, subject))
+    return rss(items, now)
+
+
+class Handler(BaseHTTPRequestHandler):
+    def do_GET(self):
+        url = urlsplit(self.path)
+        try:
+            if url.path in QUAKE_FEEDS:
+                body, ctype = quake_feed(self.server.args.quakes), 'application/rss+xml'
+            else:
+                self.send_error(404)
+                return
+        except Exception as ex:  # a broken catalogue answers as a failing server
+            self.send_error(500, str(ex))
+            return
+        data = body.encode('utf-8')
+        self.send_response(200)
+        self.send_header('Content-Type', ctype + '; charset=utf-8')
+        self.send_header('Content-Length', str(len(data)))
+        self.end_headers()
+        self.wfile.write(data)
+
+
+def main():
+    parser = argparse.ArgumentParser(description=__doc__.splitlines()[0])
+    parser.add_argument('--port', type=int, default=8642)
+    parser.add_argument('--quakes', default=os.path.join(HERE, 'quakes.txt'), help='catalogue of quakes')
+    args = parser.parse_args()
+    server = ThreadingHTTPServer(('127.0.0.1', args.port), Handler)
+    server.args = args
+    server.serve_forever()
+
+
+if __name__ == '__main__':
+    main()
