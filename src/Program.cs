@@ -14,6 +14,8 @@ namespace Earthquakes
 		{
 			Globals.StartMinimized = Array.IndexOf(args, "/minimized") >= 0;
 			Directory.CreateDirectory(Globals.AppDataFolder);
+			// Windows brings the program back to the tray after a crash or an update.
+			Win32.RegisterApplicationRestart("/minimized", 0);
 			Options.LoadSettings();
 			Application.EnableVisualStyles();
 			Globals.MainForm = new QMap();

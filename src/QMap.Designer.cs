@@ -6,6 +6,7 @@ namespace Earthquakes {
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.MenuStrip menuStrip;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_options;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_register;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_about;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_exit;
         private System.Windows.Forms.Panel panel_map;
@@ -38,6 +39,7 @@ namespace Earthquakes {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QMap));
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.toolStripMenuItem_options = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem_register = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_about = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_exit = new System.Windows.Forms.ToolStripMenuItem();
             this.panel_map = new System.Windows.Forms.Panel();
@@ -57,6 +59,7 @@ namespace Earthquakes {
             // 
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem_options,
+            this.toolStripMenuItem_register,
             this.toolStripMenuItem_about,
             this.toolStripMenuItem_exit});
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
@@ -68,6 +71,12 @@ namespace Earthquakes {
             this.toolStripMenuItem_options.Name = "toolStripMenuItem_options";
             this.toolStripMenuItem_options.Text = "&Options...";
             this.toolStripMenuItem_options.Click += new System.EventHandler(this.toolStripMenuItem_options_Click);
+            // 
+            // toolStripMenuItem_register
+            // 
+            this.toolStripMenuItem_register.Name = "toolStripMenuItem_register";
+            this.toolStripMenuItem_register.Text = "&Register...";
+            this.toolStripMenuItem_register.Click += new System.EventHandler(this.toolStripMenuItem_register_Click);
             // 
             // toolStripMenuItem_about
             // 

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
+using ETCH;
 
 namespace Earthquakes
 {
@@ -46,11 +47,19 @@ namespace Earthquakes
     }
 
     /// <summary>
-    /// Reads the quake feed, or its second address when the first fails. A failing feed keeps
-    /// the quakes read before.
+    /// Checks the network and licence status and the vendor's update notices, then reads the
+    /// quake feed, or its second address when the first fails. A failing feed keeps the quakes
+    /// read before.
     /// </summary>
     internal void RefreshFeeds()
     {
+      if (NetworkHandler.CheckNetworkStatus())
+        toolStripStatusLabel_network.ToolTipText = string.Join("\r\n", Globals.StatusStringNetwork1,
+          Globals.StatusStringNetwork2, Globals.StatusStringNetwork3).Trim();
+      etch update = new etch(Globals._ProgramName.Product, Globals.ArmStatus, Globals.Settings.CH);
+      update.ch();
+      Globals.Settings.CH = update.CH;
+
       ArrayList list = new ArrayList();
       new QFeed(Globals.Settings.QFeedUrl).GetFeed(ref list);
       if (Globals.FeedException != null)
@@ -96,6 +105,11 @@ namespace Earthquakes
     private void toolStripMenuItem_about_Click(object sender, EventArgs e)
     {
       new AboutBox(false).ShowDialog();
+    }
+
+    private void toolStripMenuItem_register_Click(object sender, EventArgs e)
+    {
+      new AboutBox(true).ShowDialog();
     }
 
     private void toolStripMenuItem_exit_Click(object sender, EventArgs e)

@@ -1,10 +1,12 @@
 #!/usr/bin/env python3
-"""Stand-in for the USGS earthquake feed, which can't be reached here.
+"""Stand-in for the USGS earthquake feed and the vendor's update server, which can't be reached here.
 
 An HTTP server on 127.0.0.1 that the program reaches as its proxy
 (http_proxy=http://127.0.0.1:PORT), so that its settings keep their URLs.
 The quake feeds are rendered from a catalogue file, read at each request,
-with the times counted back from the moment of the request.
+with the times counted back from the moment of the request. The update
+check answers an unregistered copy with the notice of a notice file and
+accepts no key.
 """
 import argparse
 import hashlib
@@ -58,6 +60,12 @@ class Handler(BaseHTTPRequestHandler):
         try:
             if url.path in QUAKE_FEEDS:
                 body, ctype = quake_feed(self.server.args.quakes), 'application/rss+xml'
+            elif url.path == '/cgi-bin/vrcheck' and '_u.chk&' in url.query:
+                with open(self.server.args.notice, encoding='utf-8') as f:
+                    notice = [l.strip() for l in f if l.strip() and not l.startswith('#')][0]
+                body, ctype = 'ETCH|' + notice, 'text/plain'
+            elif url.path == '/cgi-bin/vrcheck' and '_r.chk&' in url.query:
+                body, ctype = 'CALINTI', 'text/plain'
             else:
                 self.send_error(404)
                 return
@@ -76,6 +84,7 @@ def main():
     parser = argparse.ArgumentParser(description=__doc__.splitlines()[0])
     parser.add_argument('--port', type=int, default=8642)
     parser.add_argument('--quakes', default=os.path.join(HERE, 'quakes.txt'), help='catalogue of quakes')
+    parser.add_argument('--notice', default=os.path.join(HERE, 'notice.txt'), help='update notice')
     args = parser.parse_args()
     server = ThreadingHTTPServer(('127.0.0.1', args.port), Handler)
     server.args = args
