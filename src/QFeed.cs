@@ -134,7 +134,7 @@ namespace Earthquakes{
 			}
 		}
 		
-		DateTime RSSDateParse(string s){
+		internal static DateTime RSSDateParse(string s){
 			//Converts a date of the following format to System.DateTime:
 			//Sat, 18 Jul 2015 18:46:18 +0000
 			if(s==string.Empty){return DateTime.MinValue;}

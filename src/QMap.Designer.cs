@@ -14,6 +14,7 @@ namespace Earthquakes {
         private System.Windows.Forms.StatusStrip statusStrip;
         internal System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel_network;
         internal System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel_quakes;
+        internal System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel_tsunami;
         internal System.Windows.Forms.ImageList imageList_network;
         private System.Windows.Forms.Timer timer_feed;
 
@@ -47,6 +48,7 @@ namespace Earthquakes {
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel_network = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusLabel_quakes = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusLabel_tsunami = new System.Windows.Forms.ToolStripStatusLabel();
             this.imageList_network = new System.Windows.Forms.ImageList(this.components);
             this.timer_feed = new System.Windows.Forms.Timer(this.components);
             this.menuStrip.SuspendLayout();
@@ -112,7 +114,8 @@ namespace Earthquakes {
             // 
             this.statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripStatusLabel_network,
-            this.toolStripStatusLabel_quakes});
+            this.toolStripStatusLabel_quakes,
+            this.toolStripStatusLabel_tsunami});
             this.statusStrip.Name = "statusStrip";
             this.statusStrip.ShowItemToolTips = true;
             this.statusStrip.TabIndex = 2;
@@ -125,8 +128,12 @@ namespace Earthquakes {
             // toolStripStatusLabel_quakes
             // 
             this.toolStripStatusLabel_quakes.Name = "toolStripStatusLabel_quakes";
-            this.toolStripStatusLabel_quakes.Spring = true;
-            this.toolStripStatusLabel_quakes.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // toolStripStatusLabel_tsunami
+            // 
+            this.toolStripStatusLabel_tsunami.Name = "toolStripStatusLabel_tsunami";
+            this.toolStripStatusLabel_tsunami.Spring = true;
+            this.toolStripStatusLabel_tsunami.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // imageList_network
             // 

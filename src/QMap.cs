@@ -70,6 +70,39 @@ namespace Earthquakes
       if (Globals.FeedException == null)
         Globals.quakes = list;
       ShowStatus();
+
+      ArrayList reports = new ArrayList();
+      foreach (string url in new string[] { Globals.Settings.TsunamiReport_WestCoast, Globals.Settings.TsunamiReport_Pacific,
+        Globals.Settings.TsunamiReport_Hawaii, Globals.Settings.TsunamiReport_Indian, Globals.Settings.TsunamiReport_Caribbean })
+        new TsunamiReport(url).GetFeed(ref reports);
+      Globals.tsunamis = reports;
+      ShowTsunamis();
+    }
+
+    /// <summary>
+    /// Shows how many tsunami reports are from the past day and the newest one, with its text,
+    /// magnitude and position in the tooltip.
+    /// </summary>
+    private void ShowTsunamis()
+    {
+      int pastDay = 0;
+      Tsunami newest = null;
+      foreach (Tsunami t in Globals.tsunamis)
+      {
+        t.ClassifyTsunami();
+        if (t.TClass == "pasthour" || t.TClass == "pastday")
+          pastDay++;
+        if (newest == null || t.Time > newest.Time)
+          newest = t;
+      }
+      toolStripStatusLabel_tsunami.Text = string.Format("{0} tsunami reports in the past day", pastDay);
+      toolStripStatusLabel_tsunami.ToolTipText = string.Empty;
+      if (newest != null)
+      {
+        toolStripStatusLabel_tsunami.Text += ", newest: " + newest.Title;
+        toolStripStatusLabel_tsunami.ToolTipText = string.Format("{0}\r\nMagnitude {1}, latitude {2}, longitude {3}",
+          newest.Text, newest.Magnitude, newest.Latitude, newest.Longitude);
+      }
     }
 
     /// <summary>

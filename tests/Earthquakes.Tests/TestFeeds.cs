@@ -25,6 +25,12 @@ namespace Earthquakes.Tests
 				"<channel><title>test</title><pubDate>Mon, 14 Dec 2026 17:30:00 GMT</pubDate>" + string.Concat(items) + "</channel></rss>");
 		}
 
+		public static string Tsunami(string pubDate, string magnitude, string title)
+		{
+			return "<item><title>" + title + "</title><link>http://tsunami/" + title + "</link><description>Text of " + title + "</description>" +
+				"<pubDate>" + pubDate + "</pubDate><geo:lat>-20.5</geo:lat><geo:long>-175.25</geo:long><magnitude>" + magnitude + "</magnitude></item>";
+		}
+
 		public static string Quake(double minutesAgo, double magnitude, double lat, double lon, string area)
 		{
 			return string.Format(CultureInfo.InvariantCulture,
@@ -45,6 +51,8 @@ namespace Earthquakes.Tests
 			Globals.Startup = true;
 			Options.LoadSettings();
 			Globals.Settings.QFeedUrl = Globals.Settings.QFeedUrl2 = feed;
+			Globals.Settings.TsunamiReport_WestCoast = Globals.Settings.TsunamiReport_Pacific = Globals.Settings.TsunamiReport_Hawaii =
+				Globals.Settings.TsunamiReport_Indian = Globals.Settings.TsunamiReport_Caribbean = Path.Combine(Folder, "none.xml");
 			return new QMap();
 		}
 	}
