@@ -11,6 +11,8 @@ namespace Earthquakes {
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_exit;
         private System.Windows.Forms.Panel panel_map;
         internal System.Windows.Forms.PictureBox pictureBox;
+        internal System.Windows.Forms.PictureBox pictureBox_zoom;
+        private System.Windows.Forms.ToolTip toolTip;
         private System.Windows.Forms.StatusStrip statusStrip;
         internal System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel_network;
         internal System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel_quakes;
@@ -45,6 +47,8 @@ namespace Earthquakes {
             this.toolStripMenuItem_exit = new System.Windows.Forms.ToolStripMenuItem();
             this.panel_map = new System.Windows.Forms.Panel();
             this.pictureBox = new System.Windows.Forms.PictureBox();
+            this.pictureBox_zoom = new System.Windows.Forms.PictureBox();
+            this.toolTip = new System.Windows.Forms.ToolTip(this.components);
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel_network = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusLabel_quakes = new System.Windows.Forms.ToolStripStatusLabel();
@@ -54,6 +58,7 @@ namespace Earthquakes {
             this.menuStrip.SuspendLayout();
             this.panel_map.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox_zoom)).BeginInit();
             this.statusStrip.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -109,6 +114,23 @@ namespace Earthquakes {
             this.pictureBox.TabIndex = 0;
             this.pictureBox.TabStop = false;
             this.pictureBox.Paint += new System.Windows.Forms.PaintEventHandler(this.pictureBox_Paint);
+            this.pictureBox.MouseClick += new System.Windows.Forms.MouseEventHandler(this.pictureBox_MouseClick);
+            this.pictureBox.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox_MouseMove);
+            this.pictureBox.MouseHover += new System.EventHandler(this.pictureBox_MouseHover);
+            // 
+            // pictureBox_zoom
+            // 
+            this.pictureBox_zoom.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.pictureBox_zoom.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pictureBox_zoom.Location = new System.Drawing.Point(536, 32);
+            this.pictureBox_zoom.Name = "pictureBox_zoom";
+            this.pictureBox_zoom.Size = new System.Drawing.Size(400, 200);
+            this.pictureBox_zoom.TabIndex = 3;
+            this.pictureBox_zoom.TabStop = false;
+            this.pictureBox_zoom.Visible = false;
+            this.pictureBox_zoom.Paint += new System.Windows.Forms.PaintEventHandler(this.pictureBox_zoom_Paint);
+            this.pictureBox_zoom.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox_MouseMove);
+            this.pictureBox_zoom.MouseHover += new System.EventHandler(this.pictureBox_MouseHover);
             // 
             // statusStrip
             // 
@@ -149,6 +171,7 @@ namespace Earthquakes {
             // QMap
             // 
             this.ClientSize = new System.Drawing.Size(960, 540);
+            this.Controls.Add(this.pictureBox_zoom);
             this.Controls.Add(this.panel_map);
             this.Controls.Add(this.statusStrip);
             this.Controls.Add(this.menuStrip);
@@ -159,6 +182,7 @@ namespace Earthquakes {
             this.menuStrip.PerformLayout();
             this.panel_map.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox_zoom)).EndInit();
             this.statusStrip.ResumeLayout(false);
             this.statusStrip.PerformLayout();
             this.ResumeLayout(false);

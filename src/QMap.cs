@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using System.Media;
 using System.Windows.Forms;
 using ETCH;
 
@@ -11,6 +12,12 @@ namespace Earthquakes
   /// </summary>
   public partial class QMap : Form
   {
+    private Mouse mouse = new Mouse(), mouseZoom = new Mouse();
+    // The region of Globals.EarthImageZoom that the zoom view shows, in its pixels.
+    private Point zoomStart, zoomEnd;
+    // The link of the newest quake known, null until the first feed is read.
+    private string lastQuakeLink;
+
     public QMap()
     {
       InitializeComponent();
@@ -44,6 +51,7 @@ namespace Earthquakes
       pictureBox.Image = Globals.EarthImage;
       pictureBox.Size = Globals.EarthImage.Size;
       pictureBox.Invalidate();
+      pictureBox_zoom.Invalidate();
     }
 
     /// <summary>
@@ -70,6 +78,7 @@ namespace Earthquakes
       if (Globals.FeedException == null)
         Globals.quakes = list;
       ShowStatus();
+      AlertNewQuake();
 
       ArrayList reports = new ArrayList();
       foreach (string url in new string[] { Globals.Settings.TsunamiReport_WestCoast, Globals.Settings.TsunamiReport_Pacific,
@@ -116,6 +125,39 @@ namespace Earthquakes
       if (Globals.FeedException != null)
         toolStripStatusLabel_quakes.Text += " - feed error: " + Globals.FeedException.Message;
       pictureBox.Invalidate();
+      pictureBox_zoom.Invalidate();
+    }
+
+    /// <summary>
+    /// Plays the sound and shows the popup when the feed brings a newest quake that was not the
+    /// newest before and that passes the magnitude filter. The first feed only sets what is known.
+    /// </summary>
+    private void AlertNewQuake()
+    {
+      Quake last = Quake.LastQuake();
+      if (last == null)
+        return;
+      if (lastQuakeLink != null && last.Link != lastQuakeLink && last.Magnitude >= Globals.Settings.MagnitudeToShow)
+      {
+        if (Globals.Settings.PlaySound)
+        {
+          SoundPlayer player = new SoundPlayer(Globals.Settings.SoundFile);
+          // Load throws here for a file that can't be read, rather than on the player's thread.
+          try { player.Load(); player.Play(); }
+          catch (Exception) { }
+        }
+        if (Globals.Settings.ShowToast || !Visible || WindowState == FormWindowState.Minimized)
+          new Toast(last).Show();
+      }
+      lastQuakeLink = last.Link;
+    }
+
+    /// <summary>
+    /// The magnitude, area and time of a quake, as the tooltip and the popup show them.
+    /// </summary>
+    internal static string Details(Quake q)
+    {
+      return string.Format("M {0:0.0}, {1}\r\n{2}", q.Magnitude, q.Area, q.Time);
     }
 
     private void timer_feed_Tick(object sender, EventArgs e)
@@ -126,6 +168,50 @@ namespace Earthquakes
     private void pictureBox_Paint(object sender, PaintEventArgs e)
     {
       Quake.DrawQuakeIcons(e.Graphics, pictureBox);
+    }
+
+    private void pictureBox_MouseMove(object sender, MouseEventArgs e)
+    {
+      Mouse m = sender == pictureBox ? mouse : mouseZoom;
+      m.X = e.X;
+      m.Y = e.Y;
+    }
+
+    private void pictureBox_MouseHover(object sender, EventArgs e)
+    {
+      Mouse m = sender == pictureBox ? mouse : mouseZoom;
+      Quake q = sender == pictureBox ? m.PointingAtQuake(pictureBox, Globals.quakes) : m.PointingAtQuakeZ(pictureBox_zoom, Globals.quakes);
+      if (q != null)
+        toolTip.Show(Details(q), (Control) sender, m.X + 12, m.Y + 12);
+      else
+        toolTip.Hide((Control) sender);
+      m.ResetMouseHoverArgs(sender, e);
+    }
+
+    /// <summary>
+    /// Centres the zoom view on the clicked point: a quarter of EarthImageZoom's width and
+    /// height, kept inside the image.
+    /// </summary>
+    private void pictureBox_MouseClick(object sender, MouseEventArgs e)
+    {
+      if (e.Button != MouseButtons.Left)
+        return;
+      Size zoom = Globals.EarthImageZoom.Size;
+      Size region = new Size(zoom.Width / 4, zoom.Height / 4);
+      int x = e.X * zoom.Width / Globals.EarthImage.Width - region.Width / 2;
+      int y = e.Y * zoom.Height / Globals.EarthImage.Height - region.Height / 2;
+      // A start at Point.Empty would draw the quakes as on the main map, so it starts at 1.
+      zoomStart = new Point(Math.Max(1, Math.Min(x, zoom.Width - region.Width)), Math.Max(1, Math.Min(y, zoom.Height - region.Height)));
+      zoomEnd = zoomStart + region;
+      pictureBox_zoom.Visible = true;
+      pictureBox_zoom.Invalidate();
+    }
+
+    private void pictureBox_zoom_Paint(object sender, PaintEventArgs e)
+    {
+      e.Graphics.DrawImage(Globals.EarthImageZoom, new Rectangle(Point.Empty, pictureBox_zoom.Size),
+        new Rectangle(zoomStart, new Size(zoomEnd.X - zoomStart.X, zoomEnd.Y - zoomStart.Y)), GraphicsUnit.Pixel);
+      Quake.DrawQuakeIcons(e.Graphics, pictureBox_zoom, zoomStart, zoomEnd, Globals.EarthImageZoom.Size);
     }
 
     private void toolStripMenuItem_options_Click(object sender, EventArgs e)
