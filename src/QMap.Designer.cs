@@ -19,6 +19,11 @@ namespace Earthquakes {
         internal System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel_tsunami;
         internal System.Windows.Forms.ImageList imageList_network;
         private System.Windows.Forms.Timer timer_feed;
+        private System.Windows.Forms.NotifyIcon notifyIcon;
+        internal System.Windows.Forms.ContextMenuStrip contextMenuStrip_tray;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_trayOpen;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_trayOptions;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_trayExit;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -55,11 +60,17 @@ namespace Earthquakes {
             this.toolStripStatusLabel_tsunami = new System.Windows.Forms.ToolStripStatusLabel();
             this.imageList_network = new System.Windows.Forms.ImageList(this.components);
             this.timer_feed = new System.Windows.Forms.Timer(this.components);
+            this.notifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
+            this.contextMenuStrip_tray = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.toolStripMenuItem_trayOpen = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem_trayOptions = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem_trayExit = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip.SuspendLayout();
             this.panel_map.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_zoom)).BeginInit();
             this.statusStrip.SuspendLayout();
+            this.contextMenuStrip_tray.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip
@@ -168,6 +179,39 @@ namespace Earthquakes {
             // 
             this.timer_feed.Tick += new System.EventHandler(this.timer_feed_Tick);
             // 
+            // notifyIcon
+            // 
+            this.notifyIcon.ContextMenuStrip = this.contextMenuStrip_tray;
+            this.notifyIcon.Icon = ((System.Drawing.Icon)(resources.GetObject("notifyIcon.Icon")));
+            this.notifyIcon.Visible = true;
+            this.notifyIcon.DoubleClick += new System.EventHandler(this.notifyIcon_Open);
+            // 
+            // contextMenuStrip_tray
+            // 
+            this.contextMenuStrip_tray.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripMenuItem_trayOpen,
+            this.toolStripMenuItem_trayOptions,
+            this.toolStripMenuItem_trayExit});
+            this.contextMenuStrip_tray.Name = "contextMenuStrip_tray";
+            // 
+            // toolStripMenuItem_trayOpen
+            // 
+            this.toolStripMenuItem_trayOpen.Name = "toolStripMenuItem_trayOpen";
+            this.toolStripMenuItem_trayOpen.Text = "&Open";
+            this.toolStripMenuItem_trayOpen.Click += new System.EventHandler(this.notifyIcon_Open);
+            // 
+            // toolStripMenuItem_trayOptions
+            // 
+            this.toolStripMenuItem_trayOptions.Name = "toolStripMenuItem_trayOptions";
+            this.toolStripMenuItem_trayOptions.Text = "&Options...";
+            this.toolStripMenuItem_trayOptions.Click += new System.EventHandler(this.toolStripMenuItem_options_Click);
+            // 
+            // toolStripMenuItem_trayExit
+            // 
+            this.toolStripMenuItem_trayExit.Name = "toolStripMenuItem_trayExit";
+            this.toolStripMenuItem_trayExit.Text = "E&xit";
+            this.toolStripMenuItem_trayExit.Click += new System.EventHandler(this.toolStripMenuItem_exit_Click);
+            // 
             // QMap
             // 
             this.ClientSize = new System.Drawing.Size(960, 540);
@@ -177,6 +221,7 @@ namespace Earthquakes {
             this.Controls.Add(this.menuStrip);
             this.MainMenuStrip = this.menuStrip;
             this.Name = "QMap";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.QMap_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.QMap_FormClosed);
             this.menuStrip.ResumeLayout(false);
             this.menuStrip.PerformLayout();
@@ -185,6 +230,7 @@ namespace Earthquakes {
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_zoom)).EndInit();
             this.statusStrip.ResumeLayout(false);
             this.statusStrip.PerformLayout();
+            this.contextMenuStrip_tray.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 

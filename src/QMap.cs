@@ -17,13 +17,25 @@ namespace Earthquakes
     private Point zoomStart, zoomEnd;
     // The link of the newest quake known, null until the first feed is read.
     private string lastQuakeLink;
+    // Started with /minimized the window stays hidden in the tray when it is first shown.
+    private bool startHidden = Globals.StartMinimized;
+    // Set by Exit, so that closing ends the program instead of hiding it in the tray.
+    private bool exiting;
 
     public QMap()
     {
       InitializeComponent();
       // The start-up checks below reach this form through Globals.
       Globals.MainForm = this;
-      Text = Globals.WindowTitle;
+      Text = notifyIcon.Text = Globals.WindowTitle;
+      if (!Globals.Settings.State.WindowPosition.IsEmpty)
+      {
+        StartPosition = FormStartPosition.Manual;
+        Location = Globals.Settings.State.WindowPosition;
+      }
+      if (!Globals.Settings.State.WindowSize.IsEmpty)
+        Size = Globals.Settings.State.WindowSize;
+      WindowState = Globals.Settings.State.WindowState;
       try { Globals.EarthImage = new Bitmap(Globals.Settings.EarthImageFile); }
       catch { Globals.EarthImage = pictureBox.InitialImage; }
       try { Globals.EarthImageZoom = new Bitmap(Globals.Settings.EarthImageZoomFile); }
@@ -233,12 +245,42 @@ namespace Earthquakes
 
     private void toolStripMenuItem_exit_Click(object sender, EventArgs e)
     {
+      exiting = true;
       Close();
+    }
+
+    protected override void SetVisibleCore(bool value)
+    {
+      if (startHidden)
+      {
+        startHidden = false;
+        CreateHandle();
+        value = false;
+      }
+      base.SetVisibleCore(value);
+    }
+
+    private void notifyIcon_Open(object sender, EventArgs e)
+    {
+      Show();
+      if (WindowState == FormWindowState.Minimized)
+        WindowState = FormWindowState.Normal;
+      Activate();
+    }
+
+    private void QMap_FormClosing(object sender, FormClosingEventArgs e)
+    {
+      if (!exiting && e.CloseReason == CloseReason.UserClosing && Globals.Settings.MinimizeWhenClosed)
+      {
+        e.Cancel = true;
+        Hide();
+      }
     }
 
     private void QMap_FormClosed(object sender, FormClosedEventArgs e)
     {
       Options.SaveSettings();
+      notifyIcon.Visible = false;
     }
   }
 }

@@ -43,13 +43,14 @@ namespace Earthquakes.Tests
 		/// Starts the main window as Program.Main does, with default settings kept in the test
 		/// folder and both quake feeds read from the given file.
 		/// </summary>
-		public static QMap StartMap(string feed)
+		public static QMap StartMap(string feed, State state = null)
 		{
 			Globals.SettingsFile = Path.Combine(Folder, "Settings.xml");
 			File.Delete(Globals.SettingsFile);
 			Globals.Settings = new Settings();
 			Globals.Startup = true;
 			Options.LoadSettings();
+			Globals.Settings.State = state ?? Globals.Settings.State;
 			Globals.Settings.QFeedUrl = Globals.Settings.QFeedUrl2 = feed;
 			Globals.Settings.TsunamiReport_WestCoast = Globals.Settings.TsunamiReport_Pacific = Globals.Settings.TsunamiReport_Hawaii =
 				Globals.Settings.TsunamiReport_Indian = Globals.Settings.TsunamiReport_Caribbean = Path.Combine(Folder, "none.xml");
