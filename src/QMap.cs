@@ -48,7 +48,8 @@ namespace Earthquakes
     }
 
     /// <summary>
-    /// Makes the pens and brushes from the settings' colours and shows the current map.
+    /// Makes the pens and brushes from the settings' colours and sets the current map; the
+    /// status update after it redraws.
     /// </summary>
     private void SetPensAndMap()
     {
@@ -62,8 +63,6 @@ namespace Earthquakes
       Globals.brush3 = new SolidBrush(Globals.Settings.BrushColor3);
       pictureBox.Image = Globals.EarthImage;
       pictureBox.Size = Globals.EarthImage.Size;
-      pictureBox.Invalidate();
-      pictureBox_zoom.Invalidate();
     }
 
     /// <summary>
@@ -249,6 +248,10 @@ namespace Earthquakes
       Close();
     }
 
+    /// <summary>
+    /// Started with /minimized, the first show only makes the window's handle, so that the tray
+    /// can open it and Exit can end the program.
+    /// </summary>
     protected override void SetVisibleCore(bool value)
     {
       if (startHidden)
