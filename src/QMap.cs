@@ -61,7 +61,8 @@ namespace Earthquakes
       Globals.brush1 = new SolidBrush(Globals.Settings.BrushColor1);
       Globals.brush2 = new SolidBrush(Globals.Settings.BrushColor2);
       Globals.brush3 = new SolidBrush(Globals.Settings.BrushColor3);
-      pictureBox.Image = Globals.EarthImage;
+      // A 32-bit copy: under Mono a picture box paints nothing while its image is 24-bit RGB.
+      pictureBox.Image = new Bitmap(Globals.EarthImage);
       pictureBox.Size = Globals.EarthImage.Size;
     }
 
