@@ -67,7 +67,7 @@ namespace Earthquakes{
 					ProcessNode(fdlst.Current,ref qlist);
 				}
 			}catch(Exception ex){
-				// Any download or parse failure lands here instead of being thrown; quakes added
+				// Any download or XML failure lands here instead of being thrown; quakes added
 				// before the failure stay in the list.
 				Globals.FeedException = ex;
 			}
@@ -129,8 +129,10 @@ namespace Earthquakes{
 			//Add eligible quakes to list
 			if(this.Lat!=string.Empty){
 				// The Quake is built from this shared reader, so it must copy the fields it needs
-				// before the next node overwrites them.
-				qlist.Add(new Quake(this));
+				// before the next node overwrites them. An item that does not parse is skipped, so
+				// the items after it are still read.
+				try{ qlist.Add(new Quake(this)); }
+				catch(Exception){}
 			}
 		}
 		

@@ -37,8 +37,9 @@ namespace Earthquakes{
 		}
 
 		///<Summary>
-		/// Adds a Tsunami to the list for each item of the feed that has a position. A failure
-		/// is kept in FeedException; the reports added before it stay in the list.
+		/// Adds a Tsunami to the list for each item of the feed that has a position and parses. A
+		/// download or XML failure is kept in FeedException; the reports added before it stay in
+		/// the list.
 		///</Summary>
 		public void GetFeed(ref ArrayList tlist){
 			FeedException = null;
@@ -75,9 +76,10 @@ namespace Earthquakes{
 				if(lname == this.rssMagnitude.ToUpper()){ this.Magnitude = value; }
 			}
 
-			//Add reports with a position to list
+			//Add reports with a position to list; one that does not parse is skipped
 			if(this.Lat != string.Empty){
-				tlist.Add(new Tsunami(this));
+				try{ tlist.Add(new Tsunami(this)); }
+				catch(Exception){}
 			}
 		}
 	}

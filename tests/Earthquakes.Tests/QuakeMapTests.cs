@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using System.Linq;
 using Xunit;
 
 namespace Earthquakes.Tests
@@ -54,12 +55,12 @@ namespace Earthquakes.Tests
 		}
 
 		[Fact]
-		public void QuakeWithoutAreaStopsTheFeedAfterTheQuakesBeforeIt()
+		public void QuakeWithoutAreaIsSkippedAndTheQuakesAfterItAreRead()
 		{
 			ArrayList list = new ArrayList();
 			new QFeed(TestFeeds.Quakes("noarea.xml", TestFeeds.Quake(1, 3.0, 10, 10, "a"), TestFeeds.Quake(2, 3.0, 10, 11, " "), TestFeeds.Quake(3, 3.0, 10, 12, "c"))).GetFeed(ref list);
-			Assert.IsType<ArgumentOutOfRangeException>(Globals.FeedException);
-			Assert.Single(list);
+			Assert.Null(Globals.FeedException);
+			Assert.Equal(new[] { "A", "C" }, list.ToArray().Select(q => ((Quake) q).Area));
 		}
 
 		[Fact]

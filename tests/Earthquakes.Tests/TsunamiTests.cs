@@ -21,7 +21,7 @@ namespace Earthquakes.Tests
 				Globals.Settings.TsunamiReport_Hawaii = hawaii;
 				map.RefreshFeeds();
 
-				Assert.Equal(new[] { "Old", "Recent", "Before", "Hawaii" }, Globals.tsunamis.ToArray().Select(t => ((Tsunami) t).Title));
+				Assert.Equal(new[] { "Old", "Recent", "Before", "After", "Hawaii" }, Globals.tsunamis.ToArray().Select(t => ((Tsunami) t).Title));
 				Tsunami old = (Tsunami) Globals.tsunamis[0];
 				Assert.Equal(DateTime.Parse("Sat, 18 Jul 2015 12:46:18 GMT", CultureInfo.GetCultureInfo("en-US")), old.Time);
 				Assert.Equal(7.5, old.Magnitude);
@@ -31,7 +31,7 @@ namespace Earthquakes.Tests
 				Assert.Equal("http://tsunami/Old", old.Link);
 				Assert.Equal("pastold", old.TClass);
 
-				Assert.StartsWith("2 tsunami reports in the past day, newest: ", map.toolStripStatusLabel_tsunami.Text);
+				Assert.StartsWith("3 tsunami reports in the past day, newest: ", map.toolStripStatusLabel_tsunami.Text);
 				Assert.Contains("Text of ", map.toolStripStatusLabel_tsunami.ToolTipText);
 				Assert.Contains("latitude -20.5, longitude -175.25", map.toolStripStatusLabel_tsunami.ToolTipText);
 			}
