@@ -144,8 +144,8 @@ namespace Earthquakes{
 			//DateTime.Parse() cannot handle time zones
 			//Example: EDT = UTC -4 hours
 			string tzs = s.Substring(s.LastIndexOf(' ')+1);
-			// The zone token is swapped for GMT so the clock time parses unshifted, e.g. "18:46:18
-			// EDT" gives 18:46:18.
+			// The zone token is swapped for GMT, so the clock time parses as GMT and comes back in
+			// local time; the zone's offset below then gives the local time of the report.
 			string ss = s.Substring(0,s.LastIndexOf(' ')) + " GMT";
 			
 			DateTime res = DateTime.Parse(ss,CultureInfo.GetCultureInfo("en-US"));
@@ -176,7 +176,7 @@ namespace Earthquakes{
 					break;
 			}
 
-			//Adjust for UTC
+			//Adjust for the zone's offset from UTC
 			return res.AddHours(-dif);
 		}
 	}
