@@ -119,9 +119,11 @@ namespace Earthquakes
       openFileDialog.Title = "Select image file for the base map";
       if (openFileDialog.ShowDialog() == DialogResult.OK)
       {
-        // Only the local copy changes here. Settings take the new map on OK.
+        // Only the local copy changes here, and only for a file that loads as an image. Settings
+        // take the new map on OK.
+        try { pictureBox_base.Image = new Bitmap(openFileDialog.FileName); }
+        catch (Exception ex) { MessageBox.Show(ex.Message, openFileDialog.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
         _EarthImageFile = openFileDialog.FileName;
-        pictureBox_base.Image = new Bitmap(openFileDialog.FileName);
         textBox_base.Text = string.Format("{0}\r\n{1} x {2}",
           openFileDialog.FileName, pictureBox_base.Image.Width, pictureBox_base.Image.Height);
       }
@@ -266,9 +268,8 @@ namespace Earthquakes
         // The serializer type comes from the current Globals.Settings, so that object must exist
         // before loading.
         XmlSerializer reader = new XmlSerializer(Globals.Settings.GetType());
-        FileStream file = File.OpenRead(Globals.SettingsFile);
-        Globals.Settings = (Settings)reader.Deserialize(file);
-        file.Close();
+        using (FileStream file = File.OpenRead(Globals.SettingsFile))
+          Globals.Settings = (Settings)reader.Deserialize(file);
         SetSettings();
         return true;
       }
@@ -322,6 +323,7 @@ namespace Earthquakes
       }
       else
         if (keyexists) software.DeleteValue(Globals._ProgramName.Product, false);
+      software.Close();
     }
     /// <summary>
     /// Set settings
