@@ -8,7 +8,7 @@ namespace Earthquakes
 	/// </summary>
 	public class Win32
 	{
-		[DllImport("Kernel32.dll", EntryPoint = "RegisterApplicationRestart", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport("Kernel32.dll", EntryPoint = "RegisterApplicationRestart", CallingConvention = CallingConvention.StdCall)]
 		public static extern int RegisterApplicationRestart([MarshalAs(UnmanagedType.LPWStr)] String CommandLine, uint dwFlags);
 	}
 }
