@@ -20,7 +20,7 @@ namespace Earthquakes{
 		private string rssLat = "geo:lat";
 		private string rssLon = "geo:long";
 		private string rssClass = "dc:subject";
-		private string pubDate = "pubDate";
+		private string rssPubDate = "pubDate";
 		
 		public string Title;
 		public string Link;
@@ -61,8 +61,7 @@ namespace Earthquakes{
 				}
 				
 				//Select items and loop through them
-				XPathNavigator nav2 = doc.CreateNavigator();
-				XPathNodeIterator fdlst = nav2.Select(this.feedXPath);
+				XPathNodeIterator fdlst = nav.Select(this.feedXPath);
 				while(fdlst.MoveNext()){
 					ProcessNode(fdlst.Current,ref qlist);
 				}
@@ -75,7 +74,7 @@ namespace Earthquakes{
 
 		private void ProcessNode(XPathNavigator lstNav,ref ArrayList qlist){
 			XPathNodeIterator itm = lstNav.SelectDescendants(XPathNodeType.Element,false);
-			string grandpa = lstNav.Name;
+			string nodeName = lstNav.Name;
 			// Only Lat is cleared per node, so an item without a title, link or longitude keeps
 			// the value left by the previous node.
 			this.Lat = string.Empty;
@@ -116,7 +115,7 @@ namespace Earthquakes{
 				
 				//Process publication time for top node
 				//(useful for server's feed)
-				if(grandpa == "channel" && lname.ToUpper()==this.pubDate.ToUpper()){
+				if(nodeName == "channel" && lname.ToUpper()==this.rssPubDate.ToUpper()){
 					//Example of a date: Sat, 18 Jul 2015 18:46:18 +0000
 					Globals.pubDate = RSSDateParse(itm.Current.Value);
 					
