@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Reflection;
-using Diagnostics = System.Diagnostics;
 using System.Windows.Forms;
 
 namespace Earthquakes
@@ -60,7 +59,7 @@ namespace Earthquakes
 		public static int quakeCount;
 		public static ArrayList tsunamis;
 		public static DateTime pubDate;
-		public static bool buz;
+		public static bool networkCheckFailed;
 
 		public static bool networkConnected;
 		public static string statusNetwork1, statusNetwork2, statusNetwork3;
@@ -132,7 +131,7 @@ namespace Earthquakes
 			tsunamis = new ArrayList();
 			pubDate = DateTime.MinValue;
 
-			buz = false;
+			networkCheckFailed = false;
 		}
 
 	}

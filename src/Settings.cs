@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using EAssembly = System.Reflection.Assembly;
 using ETCH;
 
 namespace Earthquakes

@@ -35,17 +35,17 @@ namespace Earthquakes
 				byte[] statusNetwork3 = new byte[1024];
 				bool statusChange = false;
 
-				bool strb = false;
+				bool checkNetOk = false;
 				try
 				{
-					strb = checkNetworkStatus(strResult, statusNetwork1, statusNetwork2, statusNetwork3, ref statusChange);
-					Globals.buz = false;
+					checkNetOk = checkNetworkStatus(strResult, statusNetwork1, statusNetwork2, statusNetwork3, ref statusChange);
+					Globals.networkCheckFailed = false;
 				}
 				catch
 				{
-					// Any failure of the native call sets Globals.buz; the strings below are still
-					// stored, as zero-filled buffers.
-					Globals.buz = true;
+					// Any failure of the native call sets Globals.networkCheckFailed; the strings below
+					// are still stored, as zero-filled buffers.
+					Globals.networkCheckFailed = true;
 				}
 
 				// ASCII decoding keeps the whole buffer, so unused zero bytes stay in the string
@@ -55,7 +55,7 @@ namespace Earthquakes
 				Globals.statusNetwork2 = System.Text.Encoding.ASCII.GetString(statusNetwork2);
 				Globals.statusNetwork3 = System.Text.Encoding.ASCII.GetString(statusNetwork3);
 
-				return strb;
+				return checkNetOk;
 			}
 
 			public static bool etchTime()
