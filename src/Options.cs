@@ -150,16 +150,12 @@ namespace Earthquakes
       Globals.Settings.PenColor1 = button_color_hour.BackColor;
       Globals.Settings.PenColor2 = button_color_day.BackColor;
       Globals.Settings.PenColor3 = button_color_week.BackColor;
-      Globals.Settings.BrushColor0 = button_color_last.BackColor;
       // FromArgb(alpha, baseColor) keeps the RGB and replaces only the alpha. BrushOpacity must
       // lie in 0..255, or this throws.
-      Globals.Settings.BrushColor0 = Color.FromArgb(Globals.Settings.BrushOpacity, Globals.Settings.BrushColor0);
-      Globals.Settings.BrushColor1 = button_color_hour.BackColor;
-      Globals.Settings.BrushColor1 = Color.FromArgb(Globals.Settings.BrushOpacity, Globals.Settings.BrushColor1);
-      Globals.Settings.BrushColor2 = button_color_day.BackColor;
-      Globals.Settings.BrushColor2 = Color.FromArgb(Globals.Settings.BrushOpacity, Globals.Settings.BrushColor2);
-      Globals.Settings.BrushColor3 = button_color_week.BackColor;
-      Globals.Settings.BrushColor3 = Color.FromArgb(Globals.Settings.BrushOpacity, Globals.Settings.BrushColor3);
+      Globals.Settings.BrushColor0 = Color.FromArgb(Globals.Settings.BrushOpacity, button_color_last.BackColor);
+      Globals.Settings.BrushColor1 = Color.FromArgb(Globals.Settings.BrushOpacity, button_color_hour.BackColor);
+      Globals.Settings.BrushColor2 = Color.FromArgb(Globals.Settings.BrushOpacity, button_color_day.BackColor);
+      Globals.Settings.BrushColor3 = Color.FromArgb(Globals.Settings.BrushOpacity, button_color_week.BackColor);
       // SaveSettings reads Globals.Settings, so every assignment above must come before it.
       SaveSettings();
       FadeOut();
@@ -199,8 +195,7 @@ namespace Earthquakes
     }
     private void button_about_Click(object sender, EventArgs e)
     {
-      AboutBox ab = new AboutBox(false);
-      ab.ShowDialog();
+      new AboutBox(false).ShowDialog();
     }
 
     public enum ColorFormat
@@ -300,8 +295,8 @@ namespace Earthquakes
       // the restore bounds.
       if (Globals.MainForm.WindowState == FormWindowState.Normal)
       {
-        Globals.Settings.State.WindowPosition = new Point(Globals.MainForm.Location.X, Globals.MainForm.Location.Y);
-        Globals.Settings.State.WindowSize = new Size(Globals.MainForm.Size.Width, Globals.MainForm.Size.Height);
+        Globals.Settings.State.WindowPosition = Globals.MainForm.Location;
+        Globals.Settings.State.WindowSize = Globals.MainForm.Size;
       }
       // Every save also syncs the Windows Run entry with AutoStartup.
       SetStartupKeys();
