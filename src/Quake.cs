@@ -219,9 +219,6 @@ namespace Earthquakes
 						}
 						objGraphics.FillEllipse(fillBrush, point.X - 2, point.Y - 2, 4, 4);
 
-						// Quake is a class, so this write-back stores the same reference the list
-						// already holds.
-						Globals.quakes[j] = q;
 						continue;
 					}
 				}

@@ -22,7 +22,7 @@ namespace Earthquakes{
         public Point ZoomDisplayLocation;
 
 
-        //USGS API constructor
+        //Built from the current item of a tsunami feed
         public Tsunami(TsunamiReport tf) {
             try {
                 Latitude = float.Parse(tf.Lat, CultureInfo.GetCultureInfo("en-US"));
